@@ -121,13 +121,13 @@ public class CardPoints : MonoBehaviour {
         card_point4.transform.position = MCamera.ViewportToWorldPoint(new Vector3(0.7f, 0.25f, 10));
         card_point5.transform.position = MCamera.ViewportToWorldPoint(new Vector3(0.9f, 0.25f, 10));
 		
-		// The opening hand is drawn from 0..28. Later refills draw from 0..29.
-		VarCard1 = Random.Range(0, 29);
-		VarCard2 = Random.Range(0, 29);
-		VarCard3 = Random.Range(0, 29);
-		VarCard4 = Random.Range(0, 29);
-		VarCard5 = Random.Range(0, 29);
-		VarCardE = Random.Range(0, 29);
+		// The opening hand is drawn from the whole deck, 0..29, as the refills are.
+		VarCard1 = Random.Range(0, 30);
+		VarCard2 = Random.Range(0, 30);
+		VarCard3 = Random.Range(0, 30);
+		VarCard4 = Random.Range(0, 30);
+		VarCard5 = Random.Range(0, 30);
+		VarCardE = Random.Range(0, 30);
 		
 		Card1.transform.position = card_point1.transform.position;
 		Card2.transform.position = card_point2.transform.position;
@@ -294,10 +294,7 @@ public class CardPoints : MonoBehaviour {
             // z −0.3 brings the played-card display in front. Start puts it back at z 1 and the
             // wait coroutine sets it to −0.15.
             CardP.transform.position = new Vector3(CardP.transform.position.x, CardP.transform.position.y, -0.3f);
-            Instantiate(EffectCard1);
-            // This moves the prefab asset, not the instance that Instantiate just created. The
-            // copy therefore appears at the prefab's previous position.
-            EffectCard1.transform.position = card_point1.transform.position;
+            ((GameObject)Instantiate(EffectCard1)).transform.position = card_point1.transform.position;
 			// Setting blue to 0 turns the refilled card yellow (1,1,0). The fade-in in Update then
 			// raises blue by 0.05 per frame back to white, which takes 20 frames.
 			colorCard1Start.b = 0f;
@@ -314,8 +311,7 @@ public class CardPoints : MonoBehaviour {
 			fire2Card();
 			CardP.renderer.material.mainTexture = CardMassive[VarCard2].CardTexture; 
 			CardP.transform.position = new Vector3(CardP.transform.position.x, CardP.transform.position.y, -0.3f);
-			Instantiate (EffectCard2);
-			EffectCard2.transform.position = card_point2.transform.position;
+			((GameObject)Instantiate(EffectCard2)).transform.position = card_point2.transform.position;
 			colorCard2Start.b = 0f;
 			VarCard2 = Random.Range(0, 30);
 			Card2.transform.position = card_point2.transform.position;
@@ -325,8 +321,7 @@ public class CardPoints : MonoBehaviour {
             fire3Card();
             CardP.renderer.material.mainTexture = CardMassive[VarCard3].CardTexture;
             CardP.transform.position = new Vector3(CardP.transform.position.x, CardP.transform.position.y, -0.3f);
-            Instantiate(EffectCard3);
-            EffectCard3.transform.position = card_point3.transform.position;
+            ((GameObject)Instantiate(EffectCard3)).transform.position = card_point3.transform.position;
             colorCard3Start.b = 0f;
             VarCard3 = Random.Range(0, 30);
             Card3.transform.position = card_point3.transform.position;
@@ -336,8 +331,7 @@ public class CardPoints : MonoBehaviour {
             fire4Card();
             CardP.renderer.material.mainTexture = CardMassive[VarCard4].CardTexture;
             CardP.transform.position = new Vector3(CardP.transform.position.x, CardP.transform.position.y, -0.3f);
-            Instantiate(EffectCard4);
-            EffectCard4.transform.position = card_point4.transform.position;
+            ((GameObject)Instantiate(EffectCard4)).transform.position = card_point4.transform.position;
             colorCard4Start.b = 0f;
             VarCard4 = Random.Range(0, 30);
             Card4.transform.position = card_point4.transform.position;
@@ -347,8 +341,7 @@ public class CardPoints : MonoBehaviour {
             fire5Card();
             CardP.renderer.material.mainTexture = CardMassive[VarCard5].CardTexture;
             CardP.transform.position = new Vector3(CardP.transform.position.x, CardP.transform.position.y, -0.3f);
-            Instantiate(EffectCard5);
-            EffectCard5.transform.position = card_point5.transform.position;
+            ((GameObject)Instantiate(EffectCard5)).transform.position = card_point5.transform.position;
             colorCard5Start.b = 0f;
             VarCard5 = Random.Range(0, 30);
             Card5.transform.position = card_point5.transform.position;
@@ -528,9 +521,8 @@ public class CardPoints : MonoBehaviour {
 		// stays 2 and the next frame draws again, so the opponent redraws until it finds a card it
 		// can pay for.
 		if (GlobalVars.Turn == 2 && Victory == false && Defeat == false) {
-			// The exclusive upper bound of 29 makes this draw 0..28, while the player's refills
-			// below use 30 and draw 0..29.
-			VarCardE = Random.Range(0, 29);
+			// The int overload excludes its maximum, so this draws 0..29, as the player's refills do.
+			VarCardE = Random.Range(0, 30);
 			
 			// This cost table matches the player's tables below, but it is checked against the
 			// enemy's own recruits, crystals and stones. Cards 0–9 cost recruits, 10–19 cost
