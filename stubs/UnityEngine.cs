@@ -289,21 +289,21 @@ namespace UnityEngine
 	public class AudioSource : Component
 	{
 		public AudioClip clip;
-		public bool isPlaying { get; private set; }
+		private bool playing;
 
 		public void PlayOneShot(AudioClip clip, float volumeScale) { Engine.Log("[sound] " + clip.name); }
 
 		public void Play()
 		{
-			isPlaying = true;
+			playing = true;
 			Engine.Log("[music] " + clip.name + " plays");
 		}
 
 		public void Stop()
 		{
-			if (isPlaying)
+			if (playing)
 				Engine.Log("[music] " + clip.name + " stops");
-			isPlaying = false;
+			playing = false;
 		}
 	}
 
