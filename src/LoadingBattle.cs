@@ -19,7 +19,7 @@ public string level_Name;
 		AdBuddizBinding.CacheAds();
 		AdBuddizBinding.ShowAd();
 		AsOp = Application.LoadLevelAsync(2);
-		AsOp.allowSceneActivation = true;
+		AsOp.allowSceneActivation = false;
 	}
 		
 	
@@ -30,7 +30,7 @@ public string level_Name;
 				loading_progress += Time.deltaTime * 25;
 				road_load = Mathf.RoundToInt (loading_progress);
 		}	
-			if (AsOp.progress == 0.9 && road_load==100){
+			if (AsOp.progress == 0.9f && road_load>=100){
 				GUI.Label (new Rect(Screen.width/2-100,Screen.height/2+200,300,300),"Нажмите на любую клавишу");
 				if (Input.anyKey)
 				AsOp.allowSceneActivation = true;

@@ -38,7 +38,10 @@ public class LoadingTests : GameTest
 		Assert.Contains("[ad] would show an ad", shown);
 		Assert.Contains("label Загрузка: 10", shown);
 		Assert.Contains("texture texture_loading", shown);
-		Assert.Contains("[scene] 2 loaded", Do("wait 40"));
+		string full = Do("wait 190", "look");
+		Assert.DoesNotContain("[scene] 2 loaded", full);
+		Assert.Contains("label Нажмите на любую клавишу", full);
+		Assert.Contains("[scene] 2 loaded", Do("key Menu"));
 		Assert.NotNull(GameObject.Find("Game"));
 	}
 }
