@@ -9,7 +9,7 @@ public string level_Name;
 
 	private AsyncOperation AsOp;
 	private float loading_progress;
-	private int road_load;
+	private int rounded_load;
 		
 	// Use this for initialization
 	void Start () {
@@ -28,15 +28,15 @@ public string level_Name;
 				// Grows by 25 per second and fills the bar in about 4 seconds. For example, after
 				// 2 seconds it is 50, shown as 50.
 				loading_progress += Time.deltaTime * 25;
-				road_load = Mathf.RoundToInt (loading_progress);
+				rounded_load = Mathf.RoundToInt (loading_progress);
 		}	
-			if (AsOp.progress == 0.9f && road_load>=100){
+			if (AsOp.progress == 0.9f && rounded_load>=100){
 				GUI.Label (new Rect(Screen.width/2-100,Screen.height/2+200,300,300),"Нажмите на любую клавишу");
 				if (Input.anyKey)
 				AsOp.allowSceneActivation = true;
 			}
 		if (AsOp != null) {
-			GUI.Label(new Rect(Screen.width/2-65,Screen.height/2+220,Screen.width,Screen.height), "Загрузка: "+road_load);
+			GUI.Label(new Rect(Screen.width/2-65,Screen.height/2+220,Screen.width,Screen.height), "Загрузка: "+rounded_load);
 			
 			// The bar width is proportional to loading_progress, and at 100 it spans the whole
 			// screen.
