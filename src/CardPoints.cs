@@ -524,7 +524,7 @@ public class CardPoints : MonoBehaviour {
 			// The int overload excludes its maximum, so this draws 0..29, as the player's refills do.
 			VarCardE = Random.Range(0, 30);
 			
-			// This cost table matches the player's tables below, but it is checked against the
+			// This cost table matches the player's tables above, but it is checked against the
 			// enemy's own recruits, crystals and stones. Cards 0–9 cost recruits, 10–19 cost
 			// crystals and 20–29 cost stones.
 			if (VarCardE == 0 && RekrutEnemy < 10 || VarCardE == 1 && RekrutEnemy < 4 || VarCardE == 2 && RekrutEnemy < 3 ||

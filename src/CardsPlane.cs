@@ -16,7 +16,7 @@ public class CardsPlane : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		// The Escape and Menu keys leave the battle and load scene 0.
+		// The Escape and Menu keys leave the card gallery and load scene 0.
 		if (Input.GetKeyDown(KeyCode.Escape)|| Input.GetKeyDown(KeyCode.Menu))
 			Application.LoadLevel(0);
 

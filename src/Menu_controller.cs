@@ -65,8 +65,8 @@ public class Menu_controller : MonoBehaviour {
 				{
 					print ("NewGame!");
 					audio.PlayOneShot(Click, 1f);
-					// Build index 1 is the match scene (restart uses it too) and index 3 the card
-					// gallery.
+					// Build index 1 is the loading screen before the battle (restart uses it too) and
+					// index 3 the card gallery.
 					Application.LoadLevel(1);
 				}
 				
